@@ -40,8 +40,8 @@ namespace ZalbeNix.Common.Controls.FileList
             string fileNameNE = Path.GetFileNameWithoutExtension(orgFile.Name);
 
             // The name keeps everything before the last dot: "a.tar.gz" with "zip" becomes
-            // "a.tar.zip". An empty value still leaves a trailing dot.
-            string newFilePath = FileUtils.AppendPath(dirName, fileNameNE + "." + newExt);
+            // "a.tar.zip". An empty value drops the extension with its dot.
+            string newFilePath = FileUtils.AppendPath(dirName, fileNameNE + (newExt.Length > 0 ? "." + newExt : ""));
             try
             {
                 if (FileUtils.IsFile(orgFile.FullName))

@@ -32,10 +32,7 @@ namespace ZalbeNix.Common.Controls.FileList
                 i64_1 = -1;
             if (string.IsNullOrEmpty(sValue2))
                 i64_2 = -1;
-            // Equal sizes return -1, never 0, so ties have no stable order.
-            if (i64_1 <= i64_2)
-                return -1;
-            return 1;
+            return i64_1.CompareTo(i64_2);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace ZalbeNix.Common.Controls.FileList
 
         /// <summary>
         /// Text that DateTime.TryParse rejects is ignored silently with no message. The same
-        /// FileInfo is always returned, so any cached LastWriteTime may still hold the old value.
+        /// FileInfo is returned, refreshed after a change so that it shows the new time.
         /// </summary>
         public override FileInfo ValueChanged(FileInfo orgFile, string newValue)
         {
@@ -33,6 +33,7 @@ namespace ZalbeNix.Common.Controls.FileList
                         File.SetLastWriteTime(orgFile.FullName, date);
                     else
                         Directory.SetLastWriteTime(orgFile.FullName, date);
+                    orgFile.Refresh();
                 }
                 catch (Exception ex)
                 {

@@ -55,6 +55,12 @@ namespace ZalbeNix.Common.Controls.FileList.Tests
         }
 
         [Fact]
+        public void ExtensionColumnClearsExtensionWithoutDot()
+        {
+            Assert.Equal("a", new FileExtensionColumn().ValueChanged(file, "").Name);
+        }
+
+        [Fact]
         public void SizeColumnShowsAndOrdersSizes()
         {
             FileSizeColumn column = new FileSizeColumn();
@@ -64,6 +70,8 @@ namespace ZalbeNix.Common.Controls.FileList.Tests
             Assert.True(column.SortCompare("5 B", "2.9 KB") < 0);
             Assert.True(column.SortCompare("2.9 KB", "2.4 MB") < 0);
             Assert.True(column.SortCompare("2.4 MB", "2.9 KB") > 0);
+            Assert.Equal(0, column.SortCompare("5 B", "5 B"));
+            Assert.Equal(0, column.SortCompare("", ""));
         }
 
         [Fact]
@@ -76,6 +84,15 @@ namespace ZalbeNix.Common.Controls.FileList.Tests
             DateTime date = new DateTime(2021, 5, 6, 10, 20, 0);
             column.ValueChanged(file, date.ToString());
             Assert.Equal(date, File.GetLastWriteTime(file.FullName));
+        }
+
+        [Fact]
+        public void DateColumnReturnsEntryWithNewTime()
+        {
+            FileUpdateDateColumn column = new FileUpdateDateColumn();
+            DateTime date = new DateTime(2021, 5, 6, 10, 20, 0);
+            Assert.NotEqual(date, file.LastWriteTime);
+            Assert.Equal(date, column.ValueChanged(file, date.ToString()).LastWriteTime);
         }
     }
 }
