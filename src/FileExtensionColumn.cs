@@ -27,10 +27,10 @@ namespace ZalbeNix.Common.Controls.FileList
             if (!FileUtils.IsFile(orgFile.FullName))
                 return orgFile;
 
-            // Dots are stripped from both sides, so ".txt" and "txt" count as the same extension.
-            // For example "a.tar.gz" gives "gz" against an input of ".gz", so nothing is moved.
+            // The leading dot is stripped from both sides, so ".txt" and "txt" count as the same extension.
+            // For example "a.tar.gz" gives "gz" against an input of ".gz", so nothing is moved; inner dots stay.
             string orgExt = Path.GetExtension(orgFile.FullName).Replace(".", "");
-            string newExt = newValue.Replace(".", "");
+            string newExt = newValue.TrimStart('.');
 
 
             if (orgExt.Equals(newExt))

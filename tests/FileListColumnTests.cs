@@ -52,6 +52,7 @@ namespace ZalbeNix.Common.Controls.FileList.Tests
             Assert.Same(folder, column.ValueChanged(folder, "md"));
             Assert.Equal("a.md", column.ValueChanged(file, "md").Name);
             Assert.True(File.Exists(Path.Combine(dir, "a.md")));
+            Assert.Equal("a.tar.gz", column.ValueChanged(new FileInfo(Path.Combine(dir, "a.md")), ".tar.gz").Name);
         }
 
         [Fact]
