@@ -26,8 +26,8 @@ namespace ZalbeNix.Common.Controls.FileList
         /// </summary>
         public override int SortCompare(string sValue1, string sValue2)
         {
-            long i64_1 = StringUtils.GetLongByteSize(sValue1?.ToString());
-            long i64_2 = StringUtils.GetLongByteSize(sValue2?.ToString());
+            long i64_1 = StringUtils.GetLongByteSize(sValue1);
+            long i64_2 = StringUtils.GetLongByteSize(sValue2);
             if (string.IsNullOrEmpty(sValue1))
                 i64_1 = -1;
             if (string.IsNullOrEmpty(sValue2))
